@@ -2,7 +2,6 @@ using AutoMapper;
 using EasyAbp.Abp.TagHelperPlus;
 using Zalvotia.Ics.PrefabricationYard.Localization;
 using Zalvotia.Ics.PrefabricationYard.Web.Menus;
-using Volo.Abp.AspNetCore.Mvc.UI.Bundling;
 using Microsoft.AspNetCore.Mvc.RazorPages;
 using Volo.Abp.AspNetCore.Mvc.UI.Bootstrap;
 using Microsoft.Extensions.DependencyInjection;

@@ -1,5 +1,4 @@
 using System.Threading.Tasks;
-using Zalvotia.Ics.PrefabricationYard.Permissions;
 using Microsoft.AspNetCore.Mvc;
 using Volo.Abp.AspNetCore.Mvc.UI.RazorPages;
 using System;

@@ -1,0 +1,8 @@
+using Zalvotia.Ics.PrefabricationYard.Productions.Dtos;
+
+namespace Zalvotia.Ics.PrefabricationYard.Productions;
+
+public interface IPrefabricationYardProductionTypeAppService : IPrefabricationYardCrudAppService<PrefabricationYardProductionTypeDto,
+    PrefabricationYardProductionTypeGetListInput, CreateUpdatePrefabricationYardProductionTypeDto, CreateUpdatePrefabricationYardProductionTypeDto>
+{
+}

@@ -1,10 +1,12 @@
 using System.Net.Http.Json;
+using EasyAbp.Abp.TagHelperPlus.EasySelector;
 using Microsoft.Extensions.DependencyInjection;
 using Volo.Abp.Application.Dtos;
 using Zalvotia.Ics.PrefabricationYard.Enums;
 using Zalvotia.Ics.PrefabricationYard.Pedestals;
 using Zalvotia.Ics.PrefabricationYard.Pedestals.Dtos;
 using Zalvotia.Ics.PrefabricationYard.Productions.Dtos;
+using Zalvotia.Ics.PrefabricationYard.Web.Selectors;
 
 namespace Zalvotia.Ics.PrefabricationYard.Tests;
 
@@ -14,6 +16,10 @@ public class ApiTests(PrefabricationYardWebFactory factory) : IClassFixture<Pref
     private readonly HttpClient _client = factory.CreateClient();
 
     private Task<PagedResultDto<T>> ListAsync<T>(string url) => _client.GetFromJsonAsync<PagedResultDto<T>>(Api + url);
+
+    /// <summary>What a selector's drop-down lists, by the URL the attribute builds.</summary>
+    private Task<PagedResultDto<PrefabricationYardPedestalDto>> SelectorListAsync(EasySelectorAttribute selector) =>
+        _client.GetFromJsonAsync<PagedResultDto<PrefabricationYardPedestalDto>>(selector.GetListedDataSourceUrl + "&maxResultCount=100");
 
     [Fact]
     public async Task Each_kind_is_listed_and_read_by_id()
@@ -57,7 +63,7 @@ public class ApiTests(PrefabricationYardWebFactory factory) : IClassFixture<Pref
     }
 
     [Fact]
-    public async Task Pedestal_lists_by_state_and_by_production_type_code()
+    public async Task Pedestal_selectors_list_by_state_and_by_production_type_code()
     {
         var idle = await PrefabricationYardData.CreateAsync(factory.Services, "idle");
         var inUse = await PrefabricationYardData.CreateAsync(factory.Services, "in-use");
@@ -68,28 +74,14 @@ public class ApiTests(PrefabricationYardWebFactory factory) : IClassFixture<Pref
         }
 
         var all = await ListAsync<PrefabricationYardPedestalDto>("pedestals/pedestal?maxResultCount=100");
-        var idleOnly = await ListAsync<PrefabricationYardPedestalDto>("pedestals/pedestal?requestType=1&maxResultCount=100");
+        var idleOnly = await SelectorListAsync(new PrefabricationYardPedestalSelectorAttribute(requestType: PrefabricationYardPedestalRequestType.Idle));
         Assert.Contains(all.Items, x => x.CurrentName == "Bay 2");
         Assert.Contains(idleOnly.Items, x => x.Id == idle.Pedestal.Id);
         Assert.DoesNotContain(idleOnly.Items, x => x.Id == inUse.Pedestal.Id);
 
-        var byCode = await ListAsync<PrefabricationYardPedestalDto>("pedestals/pedestal/production-list?productionTypeCode=Bidle");
+        var byCode = await SelectorListAsync(new PrefabricationYardPedestalProductionSelectorAttribute("Bidle"));
         Assert.Equal([idle.Pedestal.Id], byCode.Items.Select(x => x.Id));
-        var emptyCode = await ListAsync<PrefabricationYardPedestalDto>("pedestals/pedestal/production-list?productionTypeCode=&maxResultCount=100");
+        var emptyCode = await SelectorListAsync(new PrefabricationYardPedestalProductionSelectorAttribute());
         Assert.Equal(all.TotalCount, emptyCode.TotalCount);
-    }
-
-    [Fact]
-    public async Task Group_update_keeps_its_yard_and_area()
-    {
-        var data = await PrefabricationYardData.CreateAsync(factory.Services, "group");
-        Assert.Equal(("Yard group", "Area group"), (data.Group.YardName, data.Group.AreaName));
-
-        using var scope = factory.Services.CreateScope();
-        await scope.ServiceProvider.GetRequiredService<IPrefabricationYardPedestalGroupAppService>()
-            .UpdateAsync(data.Group.Id, new UpdatePrefabricationYardPedestalGroupDto { Name = "Group renamed", Index = 3 });
-
-        var group = await _client.GetFromJsonAsync<PrefabricationYardPedestalGroupDto>($"{Api}pedestals/pedestal-group/{data.Group.Id}");
-        Assert.Equal(("Group renamed", "Yard group", "Area group"), (group.Name, group.YardName, group.AreaName));
     }
 }

@@ -1,0 +1,9 @@
+// The pedestal group list: rows from the API; New and each row's Edit open the dialogs, and a save reloads the table.
+(function () {
+    var page = '/PrefabricationYard/Pedestals/PrefabricationYardPedestalGroup/';
+    var createModal = new abp.ModalManager(page + 'CreateModal');
+    var table = abp.dataTable(document.getElementById('Table'), '/api/ics/prefabrication-yard/pedestals/pedestal-group',
+        ['yardName', 'areaName', 'name', 'index', 'remark'], new abp.ModalManager(page + 'EditModal'));
+    createModal.onResult(table.reload);
+    document.getElementById('NewButton').onclick = function () { createModal.open(); };
+})();

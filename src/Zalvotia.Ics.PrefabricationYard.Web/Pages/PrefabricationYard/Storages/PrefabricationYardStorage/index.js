@@ -1,0 +1,9 @@
+// The storage area list: rows from the API; New and each row's Edit open the dialogs, and a save reloads the table.
+(function () {
+    var page = '/PrefabricationYard/Storages/PrefabricationYardStorage/';
+    var createModal = new abp.ModalManager(page + 'CreateModal');
+    var table = abp.dataTable(document.getElementById('Table'), '/api/ics/prefabrication-yard/storages/storage',
+        ['yardName', 'name', 'code', 'maxCount', 'index', 'color'], new abp.ModalManager(page + 'EditModal'));
+    createModal.onResult(table.reload);
+    document.getElementById('NewButton').onclick = function () { createModal.open(); };
+})();

@@ -19,12 +19,9 @@ public class CreatePrefabricationYardPedestalAreaDto
     public string Remark { get; set; }
 }
 
-public class UpdatePrefabricationYardPedestalAreaDto
+/// <summary>The yard can change.</summary>
+public class UpdatePrefabricationYardPedestalAreaDto : CreatePrefabricationYardPedestalAreaDto
 {
-    public Guid YardId { get; set; }
-    public string Name { get; set; }
-    public int Index { get; set; }
-    public string Remark { get; set; }
 }
 
 /// <summary>Name contains; empty means any.</summary>

@@ -17,20 +17,6 @@ public class PrefabricationYardStorageDto : EntityDto<Guid>
     public double Width { get; set; }
 }
 
-public class CreatePrefabricationYardStorageDto
-{
-    public Guid YardId { get; set; }
-    public string Name { get; set; }
-    public string Code { get; set; }
-    public int MaxCount { get; set; }
-    public int Index { get; set; }
-    public string Remark { get; set; }
-    public List<double[]> PolygonData { get; set; }
-    public string Color { get; set; }
-    public double Height { get; set; }
-    public double Width { get; set; }
-}
-
 /// <summary>A storage keeps its yard.</summary>
 public class UpdatePrefabricationYardStorageDto
 {
@@ -43,4 +29,9 @@ public class UpdatePrefabricationYardStorageDto
     public string Color { get; set; }
     public double Height { get; set; }
     public double Width { get; set; }
+}
+
+public class CreatePrefabricationYardStorageDto : UpdatePrefabricationYardStorageDto
+{
+    public Guid YardId { get; set; }
 }

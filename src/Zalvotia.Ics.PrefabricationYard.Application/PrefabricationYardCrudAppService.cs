@@ -57,8 +57,6 @@ public abstract class PrefabricationYardCrudAppService<TEntity, TDto, TGetListIn
     {
         var entity = await DbContext.Set<TEntity>().SingleAsync(x => x.Id == id);
         ObjectMapper.Map(input, entity);
-        // Marks every member changed, so that an outline list refilled in place is saved too.
-        DbContext.Update(entity);
         await DbContext.SaveChangesAsync();
         return await GetAsync(id);
     }

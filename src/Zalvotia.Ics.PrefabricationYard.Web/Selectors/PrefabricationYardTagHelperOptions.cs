@@ -14,7 +14,7 @@ namespace Zalvotia.Ics.PrefabricationYard.Web.Selectors
             string moduleName = null,
             int maxResultCount = 10,
             bool runScriptOnWindowLoad = false,
-            PrefabricationYardPedestalRequestType requestType = 0)
+            PrefabricationYardPedestalRequestType requestType = PrefabricationYardPedestalRequestType.None)
             : base(
                 getListedDataSourceUrl: "/api/ics/prefabrication-yard/productions/production-type",
                 getOneDataSourceUrl: "/api/ics/prefabrication-yard/productions/production-type/{id}",
@@ -39,9 +39,9 @@ namespace Zalvotia.Ics.PrefabricationYard.Web.Selectors
             string moduleName = null,
             int maxResultCount = 10,
             bool runScriptOnWindowLoad = false,
-            PrefabricationYardPedestalRequestType requestType = 0)
+            PrefabricationYardPedestalRequestType requestType = PrefabricationYardPedestalRequestType.None)
             : base(
-                  getListedDataSourceUrl: BuildgetListedDataSourceUrl(requestType),
+                  getListedDataSourceUrl: BuildGetListedDataSourceUrl(requestType),
                 getOneDataSourceUrl: "/api/ics/prefabrication-yard/pedestals/pedestal/{id}",
                 dataSourceItemValueMember: "id",
                 dataSourceItemTextMember: "currentName",
@@ -61,7 +61,7 @@ namespace Zalvotia.Ics.PrefabricationYard.Web.Selectors
         /// Runs inside the base constructor call, so it must stay static and rely only on its
         /// argument.
         /// </summary>
-        private static string BuildgetListedDataSourceUrl(
+        private static string BuildGetListedDataSourceUrl(
             PrefabricationYardPedestalRequestType requestType)
         {
             var path = "/api/ics/prefabrication-yard/pedestals/pedestal";
@@ -85,7 +85,7 @@ namespace Zalvotia.Ics.PrefabricationYard.Web.Selectors
             int maxResultCount = 10,
             bool runScriptOnWindowLoad = false)
             : base(
-                  getListedDataSourceUrl: BuildgetListedDataSourceUrl(productionTypeCode),
+                  getListedDataSourceUrl: BuildGetListedDataSourceUrl(productionTypeCode),
                 getOneDataSourceUrl: "/api/ics/prefabrication-yard/pedestals/pedestal/{id}",
                 dataSourceItemValueMember: "id",
                 dataSourceItemTextMember: "name",
@@ -105,7 +105,7 @@ namespace Zalvotia.Ics.PrefabricationYard.Web.Selectors
         /// A null or empty code still adds the parameter with an empty value, giving
         /// "production-list?productionTypeCode=".
         /// </summary>
-        private static string BuildgetListedDataSourceUrl(string productionTypeCode)
+        private static string BuildGetListedDataSourceUrl(string productionTypeCode)
         {
             // The code goes into the query string as is, so characters such as '&' or '#' would
             // change the request.

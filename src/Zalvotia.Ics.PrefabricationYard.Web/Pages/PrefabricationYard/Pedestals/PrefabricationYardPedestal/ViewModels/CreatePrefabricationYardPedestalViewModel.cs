@@ -44,7 +44,7 @@ namespace Zalvotia.Ics.PrefabricationYard.Web.Pages.PrefabricationYard.Pedestals
         /// no choice is allowed.
         /// </summary>
         [Display(Name = "PrefabricationYardProductionTypeId")]
-        [PrefabricationYardProductionTypeSelector(null, 10, false, default(PrefabricationYardPedestalRequestType))]
+        [PrefabricationYardProductionTypeSelector]
         public Guid? ProductionTypeId { get; set; }
     }
 }

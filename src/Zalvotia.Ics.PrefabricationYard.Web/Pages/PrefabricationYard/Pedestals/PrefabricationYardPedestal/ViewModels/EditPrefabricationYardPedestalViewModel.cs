@@ -50,7 +50,7 @@ namespace Zalvotia.Ics.PrefabricationYard.Web.Pages.PrefabricationYard.Pedestals
         /// types.
         /// </summary>
         [Display(Name = "PrefabricationYardProductionTypeId")]
-        [PrefabricationYardProductionTypeSelector(null, 10, false, default(PrefabricationYardPedestalRequestType))]
+        [PrefabricationYardProductionTypeSelector]
         public Guid? ProductionTypeId { get; set; }
     }
 }
